@@ -17,6 +17,9 @@ namespace ElriLix {
             y0 = start_y;
             x1 = dest_x;
             y1 = dest_y;
+            // Drawn at the start until the first step.
+            x = start_x;
+            y = start_y;
             steps = num_steps;
             cur_step = 1;
             this.image = image;

@@ -253,5 +253,49 @@ namespace ElriLix
 			MaxTriplesUser = Util.ReadString(data, ref index);
 			MaxTetrisesUser = Util.ReadString(data, ref index);
 		}
+
+		/// <summary>
+		/// The entries of the table, highest score first.
+		/// </summary>
+		public Score[] GetHighScores()
+		{
+			ArrayList sorted = new ArrayList();
+			foreach (HighScore high_score in Scores)
+			{
+				int i = 0;
+				while (i < sorted.Count && ((Score)sorted[i]).score >= high_score.Score)
+				{
+					++i;
+				}
+				Score entry = new Score();
+				entry.score = high_score.Score;
+				entry.name = high_score.Name;
+				sorted.Insert(i, entry);
+			}
+			return (Score[])sorted.ToArray(typeof(Score));
+		}
+
+		/// <summary>
+		/// One entry of the table with the statistics of its game.
+		/// </summary>
+		public class HighScore
+		{
+			public string Name;
+			public int Score;
+			public int LevelReached;
+			public int NumSingles;
+			public int NumDoubles;
+			public int NumTriples;
+			public int NumTetrises;
+		}
+	}
+
+	/// <summary>
+	/// A score and its player, as the high-score dialog lists them.
+	/// </summary>
+	public class Score
+	{
+		public int score;
+		public string name;
 	}
 }
