@@ -69,7 +69,6 @@ namespace ElriLix.Tests
 		[Fact]
 		public void DamagedFileThrowsOnReadAndTheGameKeepsTheBuiltInFace()
 		{
-			Game.New().Dispose();
 			File.WriteAllBytes(Game.CustomFile, new byte[] { 9, 0, 0, 0, 1, 2, 3 });
 			Image image1 = null;
 			Image image2 = null;

@@ -87,7 +87,6 @@ namespace ElriLix.Tests
 		[Fact]
 		public void ReadDropsEmptySlotsAndTheTableIsListedHighestFirst()
 		{
-			Game.New().Dispose();
 			HighScoresData data = new HighScoresData();
 			data.AddScore("b", 200, 2, 1, 0, 0, 0);
 			data.AddScore("c", 300, 3, 0, 0, 0, 0);
