@@ -79,9 +79,10 @@ namespace ElriLix
 		{
 			int w = 0, h = 0;
 			GetSrcRect(image, image1, ref w, ref h);
-			// The source is kept so that later zoom and pan can redraw from full resolution
-			// instead of from the scaled bitmap.
-			src_image1 = image;
+			// A copy of the source is kept so that later zoom and pan can redraw from full
+			// resolution instead of from the scaled bitmap; the caller keeps its own image.
+			if (src_image1 != null) { src_image1.Dispose(); }
+			src_image1 = new Bitmap(image);
 			src_rect1 = new Rectangle(0, 0, w, h);
 			
 			using (Graphics g = Graphics.FromImage(image1))
@@ -99,7 +100,8 @@ namespace ElriLix
 			int w = 0;
 			int h = 0;
 			GetSrcRect(image, image2, ref w, ref h);
-			src_image2 = image;
+			if (src_image2 != null) { src_image2.Dispose(); }
+			src_image2 = new Bitmap(image);
 			src_rect2 = new Rectangle(0, 0, w, h);
 
 			using (Graphics g = Graphics.FromImage(image2))
@@ -434,6 +436,7 @@ namespace ElriLix
 					// place.
 					System.Drawing.Image image = System.Drawing.Image.FromFile(open.FileName);
 					SetImage1(image);
+					image.Dispose();
 					default_image_panel.Invalidate();
 				}
 				catch (System.Exception exc)
@@ -441,6 +444,7 @@ namespace ElriLix
 					MessageBox.Show(string.Format("Unable to open the image, {0}, {1}", open.FileName, exc.Message));
 				}
 			}
+			open.Dispose();
 		}
 
 		private void image2_button_Click(object sender, EventArgs e)
@@ -458,6 +462,7 @@ namespace ElriLix
 				{
 					System.Drawing.Image image = System.Drawing.Image.FromFile(open.FileName);
 					SetImage2(image);
+					image.Dispose();
 					openmouth_image_panel.Invalidate();
 					// The marker is a child panel drawn over the image, so it is repainted as
 					// well.
@@ -468,6 +473,7 @@ namespace ElriLix
 					MessageBox.Show(string.Format("Unable to open the image, {0}, {1}", open.FileName, exc.Message));
 				}
 			}
+			open.Dispose();
 		}
 
 
@@ -486,6 +492,8 @@ namespace ElriLix
 				{
 					components.Dispose();
 				}
+				if (src_image1 != null) { src_image1.Dispose(); }
+				if (src_image2 != null) { src_image2.Dispose(); }
 			}
 			base.Dispose(disposing);
 		}

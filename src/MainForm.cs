@@ -273,6 +273,7 @@ namespace ElriLix
 				// takes 3 columns, not 5.
 				block_index += piece.Matrix.GetLength(0) + 1;
 			}
+			g.Dispose();
 			next_pieces_panel.Invalidate();
 
 		}
@@ -648,6 +649,7 @@ namespace ElriLix
 					high_scores.AddScore(dlg.HighScoreName,
 						score, level,
 						num_single, num_double, num_triple, num_tetris);
+					dlg.Dispose();
 					high_scores.Save();
 	
 					// Show the high_scores dialog box.
@@ -657,6 +659,7 @@ namespace ElriLix
 
 					// Check to see what records need to be cleared.
 					UpdateHighScores(high_scores_dialog);
+					high_scores_dialog.Dispose();
 				}
 
 				game_over_button.Focus();
@@ -819,9 +822,13 @@ namespace ElriLix
 
 			if (paused)
 			{
+				background_brush.Dispose();
 				background_brush = new SolidBrush(Color.White);
 				e.Graphics.DrawString("Paused", lcd_font, background_brush, game_over_button.Bounds);
 			}
+			lcd_font.Dispose();
+			background_brush.Dispose();
+			bpen.Dispose();
 		}
 
 		/// <summary>
@@ -835,7 +842,8 @@ namespace ElriLix
 				current_piece != null &&
 				eat_pieces.Count == 0)
 			{
-				switch (keyData)
+				// While paused only P, to resume, is taken.
+				switch (paused && keyData != Keys.P ? Keys.None : keyData)
 				{
 				case Keys.A:
 				case Keys.Left:
@@ -1012,6 +1020,7 @@ namespace ElriLix
 				case Keys.F1:
 					Help helpDlg = new Help();
 					helpDlg.ShowDialog();
+					helpDlg.Dispose();
 					break;
 
 				case Keys.F2:
@@ -1029,6 +1038,7 @@ namespace ElriLix
 					    TryReadCustomImageData();
 						Invalidate();
 					}
+					customDlg.Dispose();
 					break;
 
 				case Keys.F3:
@@ -1038,6 +1048,7 @@ namespace ElriLix
 
 					// Check to see what records need to be cleared.
 					UpdateHighScores(dlg);
+					dlg.Dispose();
 
 					break;
 
@@ -1173,6 +1184,7 @@ namespace ElriLix
 						}
 					}
 				}
+				g.Dispose();
 				swap_box_panel.Invalidate();
 			}
 		}

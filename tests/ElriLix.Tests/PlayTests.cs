@@ -41,6 +41,10 @@ namespace ElriLix.Tests
 
 				game.Key(Keys.P);
 				Assert.False(drop_timer.Enabled);
+				// While paused the moves are ignored and the piece stays still.
+				game.Key(Keys.Left);
+				Assert.False(drop_timer.Enabled);
+				Assert.Equal(3, game.Get<int>("px"));
 				game.Key(Keys.P);
 				Assert.True(drop_timer.Enabled);
 			}
