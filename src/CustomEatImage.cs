@@ -59,8 +59,8 @@ namespace ElriLix
 		/// </summary>
 		private void GetSrcRect(Image src_image, Image dest_image, ref int width, ref int height)
 		{
-			double src_ratio = (double)src_image.Width / (double)src_image.Height;
-			double dest_ratio = (double)dest_image.Width / (double)dest_image.Height;
+			double src_ratio = (double)src_image.Width / src_image.Height;
+			double dest_ratio = (double)dest_image.Width / dest_image.Height;
 
 			// Integer math on the cross product keeps the cut side no larger than the source side.
 			if (src_ratio > dest_ratio)
@@ -422,11 +422,11 @@ namespace ElriLix
 		private void image1_button_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog open = new OpenFileDialog();
-			open.CheckFileExists = (true);
-			open.DefaultExt = ("jpg");
-			open.Filter = ("All images |*.gif;*.jpg;*.png;*.bmp|Compuserve image (*.gif)|*.gif|Jpeg image (*.jpg)|*.jpg|Portable image file (*.png)|*.png|Bitmap image (*.bmp)|*.bmp|All files (*.*)|*.*");
-			open.Multiselect = (false);
-			open.Title = ("Open an image of a person's face");
+			open.CheckFileExists = true;
+			open.DefaultExt = "jpg";
+			open.Filter = "All images |*.gif;*.jpg;*.png;*.bmp|Compuserve image (*.gif)|*.gif|Jpeg image (*.jpg)|*.jpg|Portable image file (*.png)|*.png|Bitmap image (*.bmp)|*.bmp|All files (*.*)|*.*";
+			open.Multiselect = false;
+			open.Title = "Open an image of a person's face";
 
 			if (open.ShowDialog() == DialogResult.OK)
 			{
@@ -450,11 +450,11 @@ namespace ElriLix
 		private void image2_button_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog open = new OpenFileDialog();
-			open.CheckFileExists = (true);
-			open.DefaultExt = ("jpg");
-			open.Filter = ("All images |*.gif;*.jpg;*.png;*.bmp|Compuserve image (*.gif)|*.gif|Jpeg image (*.jpg)|*.jpg|Portable image file (*.png)|*.png|Bitmap image (*.bmp)|*.bmp|All files (*.*)|*.*");
-			open.Multiselect = (false);
-			open.Title = ("Open an image of a person's face with their mouth open");
+			open.CheckFileExists = true;
+			open.DefaultExt = "jpg";
+			open.Filter = "All images |*.gif;*.jpg;*.png;*.bmp|Compuserve image (*.gif)|*.gif|Jpeg image (*.jpg)|*.jpg|Portable image file (*.png)|*.png|Bitmap image (*.bmp)|*.bmp|All files (*.*)|*.*";
+			open.Multiselect = false;
+			open.Title = "Open an image of a person's face with their mouth open";
 
 			if (open.ShowDialog() == DialogResult.OK)
 			{
