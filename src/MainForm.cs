@@ -809,7 +809,7 @@ namespace ElriLix
 
 			// Display level and score.
 			RectangleF rect = level_textBox.Bounds;
-			Font lcd_font = new Font(Font.FontFamily, (float)28);
+			Font lcd_font = new Font(Font.FontFamily, 28);
 			e.Graphics.DrawString(level.ToString(), lcd_font, background_brush, rect);
 			rect = score_textBox.Bounds;
 			e.Graphics.DrawString(score.ToString(), lcd_font, background_brush, rect);
@@ -817,7 +817,7 @@ namespace ElriLix
 			// Animate pieces while eating out the lines
 			foreach (EatPiece ep in eat_pieces)
 			{
-				e.Graphics.DrawImage(ep.image, ep.x, ep.y, 30, 30);
+				e.Graphics.DrawImage(ep.image, ep.x, ep.y, piece_width, piece_height);
 			}
 
 			if (paused)
